@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.Details;
+using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.Details.Rule;
+
+namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+  /// <summary>
+  /// Interaction logic for CutMeasureSettingsView.xaml
+  /// </summary>
+  public partial class CutMeasureSettingsView : UserControl
+  {
+    /// <summary>
+    /// Code-behind only; the settings come through the DataContext set by the parent.
+    /// </summary>
+    public CutMeasureSettingsView()
+    {
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.Details.Rule;
+
+namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+  /// <summary>
+  /// Interaction logic for GlobalGeometryMeasureSettingsView.xaml
+  /// </summary>
+  public partial class GlobalGeometryMeasureSettingsView : UserControl
+  {
+    /// <summary>
+    /// Code-behind only; the settings come through the DataContext set by the parent.
+    /// </summary>
+    public GlobalGeometryMeasureSettingsView()
+    {
+      InitializeComponent();
+    }
+  }
+}

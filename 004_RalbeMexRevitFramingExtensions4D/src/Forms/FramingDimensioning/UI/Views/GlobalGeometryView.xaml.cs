@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+using RalbeMex.CommonControls.Tab;
+using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.GlobalGeometry;
+
+namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+  /// <summary>
+  /// Interaction logic for GlobalGeometryView.xaml
+  /// </summary>
+  public partial class GlobalGeometryView : UserControl
+  {
+    /// <summary>
+    /// Code-behind only; the content is bound through XAML.
+    /// </summary>
+    public GlobalGeometryView()
+    {
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.GlobalGeometry;
+
+namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+  /// <summary>
+  /// Interaction logic for MeasureNearDetailsView.xaml
+  /// </summary>
+  public partial class MeasureNearDetailsView : UserControl
+  {
+    /// <summary>
+    /// Code-behind only; the content is bound through XAML.
+    /// </summary>
+    public MeasureNearDetailsView()
+    {
+      InitializeComponent();
+    }
+  }
+}

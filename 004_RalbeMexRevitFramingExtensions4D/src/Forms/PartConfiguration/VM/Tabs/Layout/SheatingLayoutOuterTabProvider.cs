@@ -1,0 +1,29 @@
+using RalbeMex.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace RalbeMex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Sheathing layout tab for outer sheathing, using the Tab2 image set.
+    /// </summary>
+    public class SheatingLayoutOuterTabProvider: MouseMoveChangeImageTabBase
+    {
+        public SheatingLayoutOuterTabProvider()
+        {
+			TAG = "SheathingLayoutTab";
+			DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+
+            // Must follow the path and stem assignments.
+            SetDefaultImages();
+        }
+
+        /// <summary>
+        /// Does nothing; the images follow only hover state and the framing mode.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace RalbeMex.Revit.SmartTags.Views
+{
+    /// <summary>
+    /// Логика взаимодействия для CommonSettings.xaml
+    /// </summary>
+    public partial class CommonSettings : UserControl
+    {
+        public CommonSettings()
+        {
+            // Builds the elements declared in this control's XAML; without it the panel stays
+            // empty.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace RalbeMex.Revit.SmartTags.Views
+{
+    /// <summary>
+    /// Логика взаимодействия для Leader.xaml
+    /// </summary>
+    public partial class Leader : UserControl
+    {
+        public Leader()
+        {
+            // Loads the controls declared in this control's XAML; without it nothing renders.
+            InitializeComponent();
+        }
+    }
+}

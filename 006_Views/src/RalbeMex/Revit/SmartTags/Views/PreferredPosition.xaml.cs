@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace RalbeMex.Revit.SmartTags.Views
+{
+    /// <summary>
+    /// Логика взаимодействия для PreferredPosition.xaml
+    /// </summary>
+    public partial class PreferredPosition : UserControl
+    {
+        public PreferredPosition()
+        {
+            // Creates the elements declared in this control's XAML; without it nothing is shown.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using RalbeMex.Utilities.Dependencies;
+
+namespace RalbeMex.Revit.ExcelReader.Utils
+{
+    internal class Argument<T> : IArgument<T>
+    {
+        private T _value;
+
+        public Argument(T value)
+        {
+            _value = value;
+        }
+
+        /// <summary>
+        /// Explicit implementation, so Value is reachable only through an IArgument&lt;T&gt;
+        /// reference.
+        /// </summary>
+        T IArgument<T>.Value => _value;
+    }
+}

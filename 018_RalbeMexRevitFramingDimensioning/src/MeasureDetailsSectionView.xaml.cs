@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace RalbeMex.Revit.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for MeasurementDetailsView.xaml
+    /// </summary>
+    public partial class MeasureDetailsSectionView : UserControl
+    {
+        public MeasureDetailsSectionView()
+        {
+            // Must run first in the constructor so XAML elements exist afterward.
+            InitializeComponent();
+        }
+    }
+}
