@@ -1,4 +1,3 @@
-using RalbeMex.Revit.UnitUtilities;
 using Autodesk.Revit.DB;
 
 namespace RalbeMex.ElementUtils

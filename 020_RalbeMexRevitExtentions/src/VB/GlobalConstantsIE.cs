@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System;
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using RalbeMex.Revit.Extentions;
-using RalbeMex.GlobalConstants;
 
 namespace RalbeMex.Revit.Extentions.VB
 {

@@ -1,0 +1,7 @@
+namespace RalbeMex.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Calculated
+    }
+}

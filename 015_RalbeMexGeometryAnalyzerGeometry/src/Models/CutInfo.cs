@@ -1,0 +1,9 @@
+namespace RalbeMex.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// One cut found on an element.
+    /// </summary>
+    public class CutInfo
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalbeMex.Utilities.Dependencies
+{
+    public interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}
