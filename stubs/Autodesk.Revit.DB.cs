@@ -80,6 +80,14 @@ namespace Autodesk.Revit.DB
         public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
     }
 
+    /// <summary>Only named by the library; no member is called.</summary>
+    public class Transform { }
+
+    /// <summary>A reference to a piece of an element's geometry, for dimensions.</summary>
+    public class Reference { }
+
+    public class ReferenceArray { }
+
     public abstract class GeometryObject { }
 
     public abstract class Curve : GeometryObject
@@ -213,11 +221,34 @@ namespace Autodesk.Revit.DB
     public class View : Element
     {
         public View(Document document) : base(document) { }
+
+        /// <summary>As in Revit, a view name is unique in its document and not blank.</summary>
+        public override string Name
+        {
+            get => base.Name;
+            set
+            {
+                if (string.IsNullOrWhiteSpace(value)) throw new ArgumentException("The view name is blank.");
+                if (Document != null && Document.Elements.OfType<View>().Any(v => v != this && v.Name == value))
+                    throw new ArgumentException("The name \"" + value + "\" is already in use.");
+                base.Name = value;
+            }
+        }
     }
 
     public class View3D : View
     {
         public View3D(Document document) : base(document) { }
+    }
+
+    public class Dimension : Element
+    {
+        public Dimension(Document document) : base(document) { }
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(Document document) : base(document) { }
     }
 
     public class FilteredElementCollector : IEnumerable<Element>

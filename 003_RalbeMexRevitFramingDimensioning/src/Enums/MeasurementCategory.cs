@@ -1,0 +1,8 @@
+namespace RalbeMex.Revit.FramingDimensioning.Enums
+{
+    public enum MeasurementCategory
+    {
+        Undefined = 0,
+        Sloped
+    }
+}

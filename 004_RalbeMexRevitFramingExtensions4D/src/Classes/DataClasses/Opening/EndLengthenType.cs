@@ -1,0 +1,8 @@
+namespace RalbeMex.Revit.FramingExtensions4D.Classes.DataClasses.Opening
+{
+    public enum EndLengthenType
+    {
+        AutoCalculatedFromProfile,
+        ExternallyLengthenedByOtherElements
+    }
+}

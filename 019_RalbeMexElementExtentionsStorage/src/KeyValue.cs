@@ -1,0 +1,9 @@
+namespace RalbeMex.ElementExtentions.StorageClasses
+{
+    /// <summary>
+    /// A key/value record stored on an element.
+    /// </summary>
+    public class KeyValue
+    {
+    }
+}
