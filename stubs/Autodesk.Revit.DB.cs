@@ -269,3 +269,8 @@ namespace Autodesk.Revit.DB
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralMaterialType { Undefined, Steel, Concrete, Wood }
+}

@@ -9,7 +9,6 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
     using RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 
     using Ac.Mui;
-    using System.Windows;
     using Autodesk.Revit.DB;
     using RalbeMex.Wpf.Extensions.ObservableCollections;
     using RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.NotePositioning;

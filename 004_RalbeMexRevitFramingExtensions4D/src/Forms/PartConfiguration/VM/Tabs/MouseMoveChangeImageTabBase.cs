@@ -36,6 +36,8 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 		public MouseMoveChangeImageTabBase() : base(null, null) { }
 		public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) :
 			base(addTabAction, removeTabAction){ }
+		public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) :
+			base(addTabAction, removeTabAction, canAddTab, canRemoveTab){ }
 
 		/// <summary>
 		/// Shows the images without a suffix, for example "&lt;path&gt;Name_2D.png" and

@@ -1,4 +1,5 @@
 using RalbeMex.Revit.FramingExtensions4D.Classes.Utils;
+using RalbeMex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using RalbeMex.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;
