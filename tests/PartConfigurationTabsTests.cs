@@ -47,8 +47,11 @@ namespace RalbeMex.Tests
         [Fact]
         public void EveryTabShowsItsOwnDefaultImages()
         {
-            var tabTypes = typeof(MouseMoveChangeImageTabBase).Assembly.GetTypes()
-                .Where(t => t.IsSubclassOf(typeof(MouseMoveChangeImageTabBase)) && t.GetConstructor(Type.EmptyTypes) != null).ToList();
+            Type[] types;
+            // Under Mono the WPF views cannot load; the tabs can.
+            try { types = typeof(MouseMoveChangeImageTabBase).Assembly.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
+            var tabTypes = types.Where(t => t != null && t.IsSubclassOf(typeof(MouseMoveChangeImageTabBase)) && t.GetConstructor(Type.EmptyTypes) != null).ToList();
             Assert.True(tabTypes.Count >= 20);
             foreach (var type in tabTypes)
             {

@@ -93,9 +93,9 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     public string? SelectWebColumnCaption { get; set; }
     public string? DisplayColumnCaption { get; set; }
     
-    private List<MultiSelectItemModel<T>> _items = [];
+    private List<SelectItemModel<T>> _items = [];
 
-    public List<MultiSelectItemModel<T>> Items
+    public List<SelectItemModel<T>> Items
     {
         get => _items;
         // Only replacing the list notifies; adding to or removing from it does not.
@@ -105,6 +105,4 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
             OnPropertyChanged(nameof(Items));
         }
     }
-
-    public event PropertyChangedEventHandler? PropertyChanged;
 }

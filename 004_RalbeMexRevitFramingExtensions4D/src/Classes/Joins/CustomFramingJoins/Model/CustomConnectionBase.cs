@@ -3,7 +3,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Mo
     /// <summary>
     /// A custom framing connection.
     /// </summary>
-    public class CustomConnectionBase
+    public class CustomConnectionBase : CustomConnectionBaseBase
     {
     }
 }

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.Details.Rule;
 
 namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using RalbeMex.CommonControls.Tab;
-using RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.GlobalGeometry;
 
 namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

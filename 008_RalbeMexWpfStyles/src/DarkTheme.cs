@@ -1,0 +1,9 @@
+namespace RalbeMex.Wpf.Styles
+{
+    /// <summary>
+    /// The resources of the dark theme.
+    /// </summary>
+    internal class DarkTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalbeMex.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalbeMex.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// One entry shown in the help window.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}

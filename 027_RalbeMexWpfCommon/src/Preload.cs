@@ -1,0 +1,9 @@
+namespace RalbeMex.Wpf.Common
+{
+    /// <summary>
+    /// Made by the preloader so that this library is loaded before the first window opens.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
