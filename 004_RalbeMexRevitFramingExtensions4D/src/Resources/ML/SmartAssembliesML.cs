@@ -1,4 +1,4 @@
-using System.Reflection;
+using RalbeMex.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace RalbeMex.Revit.FramingExtensions4D.Resources.ML
 {
@@ -7,10 +7,9 @@ namespace RalbeMex.Revit.FramingExtensions4D.Resources.ML
         /// <summary>
         /// Get a string from the library's string table based on the specified key.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetString(string mlCode, string defaultValue = "")
         {
-            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
+            return FramingLocalizationUtils.GetString(mlCode, defaultValue);
         }
     }
 }

@@ -1,3 +1,5 @@
+using RalbeMex.ElementExtentions;
+
 namespace RalbeMex.Revit.FramingExtensions4D.Classes.Data_Classes.DefaultConfig.OpeningModel_configs
 {
     /// <summary>
@@ -12,13 +14,8 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.Data_Classes.DefaultConfig.
                 /// <summary>
                 /// A framing type as saved in a configuration.
                 /// </summary>
-                public class SerializedType
+                public class SerializedType : CommonTypeInfoBase
                 {
-                    public string TypeName { get; set; }
-                    public string TypeFamilyName { get; set; }
-                    public string TypeUID { get; set; }
-                    public double Width { get; set; }
-                    public double Depth { get; set; }
                 }
             }
         }

@@ -1,5 +1,4 @@
 using RalbeMex.ElementExtentions;
-using RalbeMex.Revit.FramingDimensioning;
 using RalbeMex.Revit.FramingExtensions4D.Classes.Data_Classes.DefaultConfig.OpeningModel_configs;
 
 namespace RalbeMex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
