@@ -1,9 +1,8 @@
-// Stand-in for Ac.WpfControls: its numeric up/down box, here a text box holding a whole number.
-using System.Windows.Controls;
-
+// Stand-in for Ac.WpfControls, the library of the numeric up/down control. The library only makes
+// one to load it, so it is a plain class.
 namespace Ac.WpfControls
 {
-    public class IntegerUpDown : TextBox
+    public class IntegerUpDown
     {
     }
 }

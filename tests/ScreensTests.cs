@@ -48,7 +48,10 @@ namespace RalbeMex.Tests
         {
             using (var listener = new HttpListener())
             {
-                var prefix = "http://127.0.0.1:" + (20000 + Thread.CurrentThread.ManagedThreadId % 1000) + "/";
+                var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var prefix = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+                probe.Stop();
                 listener.Prefixes.Add(prefix);
                 listener.Start();
                 var bodies = new[] { "{\"Name\":\"Web\"}", "<html>" };

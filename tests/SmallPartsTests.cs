@@ -37,6 +37,14 @@ namespace RalbeMex.Tests
         }
 
         [Fact]
+        public void PreloadLoadsEveryLibraryTheWindowsNeed()
+        {
+            RalbeMex.Wpf.Preload.Preloader.Load();
+
+            Assert.Contains(System.AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "RalbeMex.HelpWindow");
+        }
+
+        [Fact]
         public void LinesWithinToleranceAreEqualAndHashAlike()
         {
             var comparer = new LineComparer();
