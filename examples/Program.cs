@@ -25,7 +25,7 @@ internal static class Program
 
     private static void Main()
     {
-        var doc = new Document { Title = "Example" };
+        var doc = new Document();
         var brick = new Material(doc, "Brick");
         var insulation = new Material(doc, "Mineral Wool");
         var plaster = new Material(doc, "Plaster");

@@ -39,24 +39,17 @@ namespace Autodesk.Revit.DB
 
         public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
         public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
-        public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double d) => new XYZ(a.X * d, a.Y * d, a.Z * d);
-        public static XYZ operator *(double d, XYZ a) => a * d;
         public static XYZ operator /(XYZ a, double d) => new XYZ(a.X / d, a.Y / d, a.Z / d);
 
-        public XYZ Add(XYZ other) => this + other;
-        public XYZ Subtract(XYZ other) => this - other;
-        public XYZ Multiply(double d) => this * d;
         public XYZ Negate() => new XYZ(-X, -Y, -Z);
         public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
         public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double GetLength() => Math.Sqrt(DotProduct(this));
         public XYZ Normalize() => GetLength() == 0 ? this : this / GetLength();
         public double DistanceTo(XYZ o) => (this - o).GetLength();
-        public bool IsZeroLength() => GetLength() == 0;
         public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
         public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
-        public double AngleTo(XYZ o) => Math.Acos(Math.Max(-1, Math.Min(1, Normalize().DotProduct(o.Normalize()))));
 
         public override string ToString() => $"({X:F9}, {Y:F9}, {Z:F9})";
     }
@@ -67,15 +60,10 @@ namespace Autodesk.Revit.DB
         {
             Normal = normal.Normalize();
             Origin = origin;
-            var helper = Math.Abs(Normal.Z) < 0.9 ? XYZ.BasisZ : XYZ.BasisX;
-            XVec = helper.CrossProduct(Normal).Normalize();
-            YVec = Normal.CrossProduct(XVec);
         }
 
         public XYZ Normal { get; }
         public XYZ Origin { get; }
-        public XYZ XVec { get; }
-        public XYZ YVec { get; }
 
         public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
     }
@@ -93,7 +81,6 @@ namespace Autodesk.Revit.DB
     public abstract class Curve : GeometryObject
     {
         public abstract XYZ GetEndPoint(int index);
-        public double Length => GetEndPoint(0).DistanceTo(GetEndPoint(1));
     }
 
     public class Line : Curve
@@ -109,7 +96,6 @@ namespace Autodesk.Revit.DB
             return new Line(start, end);
         }
 
-        public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
         public override XYZ GetEndPoint(int index)
         {
@@ -123,7 +109,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Element> _elements = new List<Element>();
         private long _nextId = 1000;
 
-        public string Title { get; set; }
         public View ActiveView { get; set; }
 
         internal void Register(Element element)
