@@ -148,6 +148,8 @@ namespace RalbeMex.Tests
 
             Assert.True(item.SetViewName(other, "Section", "A-"));
             Assert.Equal("A-Section", other.Name);
+            Assert.True(item.SetViewName(other, "101", "Assembly ", true));
+            Assert.Equal("Assembly 101", other.Name);
 
             Assert.False(item.SetViewName(other, "Plan", "", true));
             Assert.Equal("Plan1", other.Name);

@@ -96,6 +96,7 @@ namespace RalbeMex.Tests
             Assert.Equal("FloorWindowFraming_King_Studs", floor.GetPreviewImage("WindowFraming", StudType.KingStud));
             Assert.Equal("FloorWindowFraming_Sill", floor.GetPreviewImage("DoorFraming", StudType.SillStud));
             Assert.Equal(floor.WindowFraming.PreviewResourceImage, floor.GetPreviewImage("OpeningFraming", StudType.TopStud));
+            Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("WindowFraming", StudType.TopStud));
 
             var batten = TreeNodesInfoVM.GetBattenInfo(FrameHostType.WallFrame);
             Assert.Equal("BattenOpeningFrame", batten.GetPreviewImage("DoorFraming", StudType.BottomTrimmerStud));
@@ -121,11 +122,12 @@ namespace RalbeMex.Tests
             var block = new NoggingBlockVm { GroupName = "Block", Index = 0 };
             var custom = new DoubleTabOpeningRuleParameterProviderBase { TAG = "CustomDisplayName", GroupName = "G", DisplayName = "Mine" };
             var plain = new DoubleTabOpeningRuleParameterProviderBase { GroupName = "Header", DisplayName = "Old" };
+            var king = new DoubleTabOpeningRuleParameterProviderBase { GroupName = "Header", StudsType = StudType.KingStud };
             var skipped = new DoubleTabOpeningRuleParameterProviderBase { GroupName = "G", DisplayName = "Old" };
             var tabs = new ObservableCollectionEx<NameIRuleParameterProviderExtended>
             {
                 null,
-                new NameIRuleParameterProviderExtended { TAG = "Nogging", RuleParamProvider = { nogging, firstNogging, block, custom, plain, headerSill } },
+                new NameIRuleParameterProviderExtended { TAG = "Nogging", RuleParamProvider = { nogging, firstNogging, block, custom, plain, king, headerSill } },
                 new NameIRuleParameterProviderExtended { TAG = "DetailsOnStud", RuleParamProvider = { skipped } },
             };
 
@@ -136,6 +138,7 @@ namespace RalbeMex.Tests
             Assert.Equal("Block 1", block.DisplayName);
             Assert.Equal("Mine", custom.DisplayName);
             Assert.Equal("Header", plain.DisplayName);
+            Assert.Equal("King Stud", king.DisplayName);
             Assert.Equal("Keep", headerSill.DisplayName);
             Assert.Equal("Inner III", nestedNogging.DisplayName);
             Assert.Equal("Stay", nestedSill.DisplayName);

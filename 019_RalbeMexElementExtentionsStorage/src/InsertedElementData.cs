@@ -1,5 +1,6 @@
 namespace RalbeMex.ElementExtentions.StorageClasses
 {
+    using RalbeMex.Utilities;
     using Autodesk.Revit.DB;
     using System.Collections.Generic;
     using System.Linq;

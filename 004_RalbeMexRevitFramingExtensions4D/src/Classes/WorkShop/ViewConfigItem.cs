@@ -18,7 +18,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.WorkShop
                     {
                         var newName = name;
                         var newNameBase = newName;
-                        while (char.IsDigit(newNameBase[newNameBase.Length - 1])) newNameBase = newNameBase.Substring(0, newNameBase.Length - 1);
+                        while (newNameBase.Length > 0 && char.IsDigit(newNameBase[newNameBase.Length - 1])) newNameBase = newNameBase.Substring(0, newNameBase.Length - 1);
 
                         // At most 50 attempts; it stops as soon as the view reports the exact name
                         // just set.
