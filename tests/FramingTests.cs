@@ -156,11 +156,12 @@ namespace RalbeMex.Tests
             Assert.Equal(logged + 1, AssemblyErrorLoger.Entries.Count);
             Assert.Contains("The assembly view could not be named 'Plan'.", AssemblyErrorLoger.Entries.Last());
 
-            // Without retries Revit's refusal is swallowed.
-            Assert.True(item.SetViewName(plan, "Plan1"));
+            // Without retries Revit's refusal is reported and logged.
+            Assert.False(item.SetViewName(plan, "Plan1"));
             Assert.Equal("Plan", plan.Name);
+            Assert.Equal(logged + 2, AssemblyErrorLoger.Entries.Count);
             Assert.True(item.SetViewName(plan, " ", ""));
-            Assert.Equal(logged + 1, AssemblyErrorLoger.Entries.Count);
+            Assert.Equal(logged + 2, AssemblyErrorLoger.Entries.Count);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
             catch (Exception ex)
             {
             }
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only the priority items present now are watched. Items added to the list later do

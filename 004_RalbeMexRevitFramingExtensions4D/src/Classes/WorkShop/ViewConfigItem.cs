@@ -66,11 +66,17 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
-                //Did not set name, do nothing
+                //Did not set name
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.View, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed),
+                        viewNamePrefix + name));
+                }
+
+                return false;
             }
 
-            // Also reached when the view is null, the combined name is blank, or an exception was
-            // swallowed.
+            // Also reached when the view is null or the combined name is blank.
             return true;
         }
     }
