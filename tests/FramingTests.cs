@@ -38,6 +38,7 @@ namespace RalbeMex.Tests
             Assert.True(comparer.Equals(line, opposite));
             Assert.Equal(comparer.GetHashCode(line), comparer.GetHashCode(opposite));
             Assert.Equal(comparer.GetHashCode(line), comparer.GetHashCode(parallel));
+            Assert.Equal(comparer.GetHashCode(LineAlong(new XYZ(1, 4.99999e-7, 0))), comparer.GetHashCode(LineAlong(new XYZ(1, 5.00001e-7, 0))));
             Assert.False(comparer.Equals(line, skew));
         }
 

@@ -49,7 +49,7 @@ namespace RalbeMex.Tests
         {
             var comparer = new LineComparer();
             var a = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 0, 0));
-            var b = Line.CreateBound(new XYZ(0, 0, 1e-12), new XYZ(10, 0, 0));
+            var b = Line.CreateBound(new XYZ(0, 0, 6e-10), new XYZ(10, 0, 0));
             var reversed = Line.CreateBound(new XYZ(10, 0, 0), new XYZ(0, 0, 0));
             var other = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(10, 1, 0));
 

@@ -8,18 +8,11 @@ namespace RalbeMex.Geometry
         // Objects are the same if coordinates are within tolerance allowed
         public bool Equals(Line x, Line y) => LineUtils.AreLinesEqual(x, y);
 
-        // Use the coordinates of the endpoints so that each line will produce new hashcode
+        // Lines within tolerance must hash alike, and rounding the endpoints splits such lines at
+        // each rounding step, so every line gets the same hashcode and Equals decides
         public int GetHashCode(Line obj)
         {
-            try
-            {
-                // The start point's text comes before the end point's, so the order of the
-                // endpoints is part of the hash input.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode(); ;
-            }
-            catch { } // Fall back to the essence
-            // Used when either endpoint cannot be read, so the line hashes by its own identity.
-            return obj.GetHashCode();
+            return 0;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
@@ -20,12 +19,9 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality
 
         public int GetHashCode(XYZ vector)
         {
-            // Opposite vectors hash alike: the direction is turned so its first clear component is
-            // positive.
-            var direction = vector.Normalize();
-            var first = Math.Abs(direction.X) > 1e-6 ? direction.X : Math.Abs(direction.Y) > 1e-6 ? direction.Y : direction.Z;
-            if (first < 0) direction = direction.Negate();
-            return (Math.Round(direction.X, 6), Math.Round(direction.Y, 6), Math.Round(direction.Z, 6)).GetHashCode();
+            // Vectors within tolerance must hash alike, and rounding the direction splits such
+            // vectors at each rounding step, so every vector gets the same hash and Equals decides.
+            return 0;
         }
     }
 }
