@@ -49,8 +49,8 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
         public Transform Transformation = Transform.Identity;
 
         /// <summary>
-        /// GetViewFaces runs before Pv is assigned, so any use of Pv during face collection sees
-        /// its prior value.
+        /// Pv is assigned before GetViewFaces, because cutting during face collection builds the
+        /// front vectors from it.
         /// </summary>
         public ElementBoundingPlanes(Element el, View v, Transform assemblyTransform = null, bool ShowErrorIfNoSolid = false)
         {
@@ -63,8 +63,8 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
             {
                 Doc = v.Document;
             }
-            GetViewFaces(v, ShowErrorIfNoSolid);
             Pv = new PositionVectors(assemblyTransform);
+            GetViewFaces(v, ShowErrorIfNoSolid);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                     // after cutting.
                     if (AllFaces.Count == 0 & ShowErrorIfNoSolid)
                     {
-                        MessageBoxUtilities.ShowMessage1("Selected element - {0}; Id - {1} has no planar faces in geometry.\nDimension creation failed.", System.Windows.Forms.MessageBoxIcon.Warning, true, false);
+                        MessageBoxUtilities.ShowMessage1(string.Format("Selected element - {0}; Id - {1} has no planar faces in geometry.\nDimension creation failed.", Elem.Name, Elem.Id), System.Windows.Forms.MessageBoxIcon.Warning, true, false);
                     }
                 }
             }
