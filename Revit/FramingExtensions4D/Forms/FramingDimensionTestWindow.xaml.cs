@@ -7,9 +7,9 @@ using RalbeMex.Revit.FramingExtensions4D.FramingJoins;
 
 namespace RalbeMex.Revit.FramingExtensions4D.Forms
 {
-    public partial class UserControl1 : Window, INotifyPropertyChanged
+    public partial class FramingDimensionTestWindow : Window, INotifyPropertyChanged
     {
-        public UserControl1()
+        public FramingDimensionTestWindow()
         {
             InitializeComponent();
         }
