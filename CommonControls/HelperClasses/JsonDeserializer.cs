@@ -65,11 +65,11 @@ namespace RalbeMex.CommonControls.HelperClasses
         /// <summary>
         /// Returns null rather than throwing when serialization fails.
         /// </summary>
-        public static string Serialize(object json)
+        public static string Serialize(object value)
         {
             try
             {
-                return JsonConvert.SerializeObject(json);
+                return JsonConvert.SerializeObject(value);
             }
             catch
             {

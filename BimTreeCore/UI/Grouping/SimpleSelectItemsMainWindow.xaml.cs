@@ -37,9 +37,9 @@ namespace RalbeMex.BimTreeCore.UI.Grouping
             viewModel.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((Wpf.Extensions.Base.ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

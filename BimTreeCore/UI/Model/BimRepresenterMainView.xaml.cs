@@ -48,9 +48,9 @@ namespace RalbeMex.BimTreeCore.UI.Model
         }
 
 
-        private void CloseView(bool b)
+        private void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((BimRepresenterModel)DataContext).Close -= CloseView;
             Close();
         }

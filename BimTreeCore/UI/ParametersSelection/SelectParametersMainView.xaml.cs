@@ -35,10 +35,10 @@ namespace RalbeMex.BimTreeCore.UI.ParametersSelection
             viewModel.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // WPF only accepts DialogResult on a window shown with ShowDialog.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

@@ -58,7 +58,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
 
             // Nodes are built after the handlers are attached. A change raised before this point
             // walks an empty TreeNodes and refreshes nothing.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
@@ -66,14 +66,14 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
         /// notes, then note positioning. The third constructor argument of each node provider is
         /// its tag.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider common = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimensioningRules = new DimensioningRulesTabProvider();
             NonStandartCutsTabProvider nonStandart = new NonStandartCutsTabProvider();
             StandartCutsTabProvider standart = new StandartCutsTabProvider();
             OpeningsTabProvider openings = new OpeningsTabProvider();
-            MeSlitOnEqualityTabProvider meSloitOnEquality = new MeSlitOnEqualityTabProvider();
+            MeSlitOnEqualityTabProvider splitOnEquality = new MeSlitOnEqualityTabProvider();
             SmartDimensioningTabProvider smartDimensioning = new SmartDimensioningTabProvider();
             string automatics = "Main Element Geometry";
             ObservableCollectionEx<ITreeViewTabProvider> configTabsAutomatics = new ObservableCollectionEx<ITreeViewTabProvider>();
@@ -82,7 +82,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
             configTabsAutomatics.Add(nonStandart);
             configTabsAutomatics.Add(standart);
             configTabsAutomatics.Add(openings);
-            configTabsAutomatics.Add(meSloitOnEquality);
+            configTabsAutomatics.Add(splitOnEquality);
 
             // Tabs inside this node appear in the order they were added above.
             TreeViewNodeProvider projectSettingsProvider = new TreeViewNodeProvider(automatics, configTabsAutomatics, "MainElementGeometry");
@@ -105,10 +105,10 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
 
 
 
-            DimensionPriorityTabProvider settingsSmartTagsTab = new DimensionPriorityTabProvider();
+            DimensionPriorityTabProvider dimensionPriorityTab = new DimensionPriorityTabProvider();
             string dimensioningPriorityAndNotes = "Dimensioning Priority & Notes";
             ObservableCollectionEx<ITreeViewTabProvider> configTabsDimensioningPriorityAndNotes = new ObservableCollectionEx<ITreeViewTabProvider>();
-            configTabsDimensioningPriorityAndNotes.Add(settingsSmartTagsTab);
+            configTabsDimensioningPriorityAndNotes.Add(dimensionPriorityTab);
 
             TreeViewNodeProvider dimensioningPriorityAndNotesNodeProvider = new TreeViewNodeProvider(dimensioningPriorityAndNotes, configTabsDimensioningPriorityAndNotes, "DimPriority");
             dimensioningPriorityAndNotesNodeProvider.ImageResourceName = @"pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\DimensioningPriority.png";
@@ -153,10 +153,10 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms
                             // GetMethod by name alone throws AmbiguousMatchException if a tab
                             // overloads RefreshTabImages. That exception is caught for that tab
                             // only.
-                            var param = tab.GetType().GetMethod("RefreshTabImages");
+                            var refreshMethod = tab.GetType().GetMethod("RefreshTabImages");
                             // SAS is passed as the only argument. A method with a different
                             // parameter list throws on Invoke and is skipped the same way.
-                            param?.Invoke(tab, new object[] { this.SAS });
+                            refreshMethod?.Invoke(tab, new object[] { this.SAS });
                         }
                         catch (Exception ex)
                         {

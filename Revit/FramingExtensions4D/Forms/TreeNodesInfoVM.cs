@@ -224,19 +224,19 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
             // Turns each node's current preview name into its floor variant by prefixing, for
             // example "OpeningFrame" becomes "FloorOpeningFrame". The prefixed names must exist as
             // preview resources.
-            string FloorSt = "Floor";
-            info._wallFraming.PreviewResourceImage = FloorSt + info._wallFraming.PreviewResourceImage;
-            info._windowFraming.PreviewResourceImage = FloorSt + info._windowFraming.PreviewResourceImage;
-            info._doorFraming.PreviewResourceImage = FloorSt + info._doorFraming.PreviewResourceImage;
-            info._openingFraming.PreviewResourceImage = FloorSt + info._openingFraming.PreviewResourceImage;
-            info._lConnection.PreviewResourceImage = FloorSt + info._lConnection.PreviewResourceImage;
-            info._tConnection.PreviewResourceImage = FloorSt + info._tConnection.PreviewResourceImage;
-            info._fConnection.PreviewResourceImage = FloorSt + info._fConnection.PreviewResourceImage;
-            info._vConnection.PreviewResourceImage = FloorSt + info._vConnection.PreviewResourceImage;
-            info._ridge.PreviewResourceImage = FloorSt + info._ridge.PreviewResourceImage;
-            info._nogging.PreviewResourceImage = FloorSt + info._nogging.PreviewResourceImage;
-            info._nogging2.PreviewResourceImage = FloorSt + info._nogging2.PreviewResourceImage;
-            info._verticalNogging.PreviewResourceImage = FloorSt + info._verticalNogging.PreviewResourceImage;
+            string framePrefix = "Floor";
+            info._wallFraming.PreviewResourceImage = framePrefix + info._wallFraming.PreviewResourceImage;
+            info._windowFraming.PreviewResourceImage = framePrefix + info._windowFraming.PreviewResourceImage;
+            info._doorFraming.PreviewResourceImage = framePrefix + info._doorFraming.PreviewResourceImage;
+            info._openingFraming.PreviewResourceImage = framePrefix + info._openingFraming.PreviewResourceImage;
+            info._lConnection.PreviewResourceImage = framePrefix + info._lConnection.PreviewResourceImage;
+            info._tConnection.PreviewResourceImage = framePrefix + info._tConnection.PreviewResourceImage;
+            info._fConnection.PreviewResourceImage = framePrefix + info._fConnection.PreviewResourceImage;
+            info._vConnection.PreviewResourceImage = framePrefix + info._vConnection.PreviewResourceImage;
+            info._ridge.PreviewResourceImage = framePrefix + info._ridge.PreviewResourceImage;
+            info._nogging.PreviewResourceImage = framePrefix + info._nogging.PreviewResourceImage;
+            info._nogging2.PreviewResourceImage = framePrefix + info._nogging2.PreviewResourceImage;
+            info._verticalNogging.PreviewResourceImage = framePrefix + info._verticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed preview name. This line assigns the value to itself.
             info._brace.PreviewResourceImage = info._brace.PreviewResourceImage;
 
@@ -287,21 +287,20 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
             info.TConnection.IsVisible = false;
             info.VConnection.IsVisible = false;
             info.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
-            // The variable name is shared with the floor factory, but the prefix here is "Roof",
-            // for example "RoofOpeningFrame".
-            string FloorSt = "Roof";
-            info._wallFraming.PreviewResourceImage = FloorSt + info._wallFraming.PreviewResourceImage;
-            info._windowFraming.PreviewResourceImage = FloorSt + info._windowFraming.PreviewResourceImage;
-            info._doorFraming.PreviewResourceImage = FloorSt + info._doorFraming.PreviewResourceImage;
-            info._openingFraming.PreviewResourceImage = FloorSt + info._openingFraming.PreviewResourceImage;
-            info._lConnection.PreviewResourceImage = FloorSt + info._lConnection.PreviewResourceImage;
-            info._tConnection.PreviewResourceImage = FloorSt + info._tConnection.PreviewResourceImage;
-            info._fConnection.PreviewResourceImage = FloorSt + info._fConnection.PreviewResourceImage;
-            info._vConnection.PreviewResourceImage = FloorSt + info._vConnection.PreviewResourceImage;
-            info._ridge.PreviewResourceImage = FloorSt + info._ridge.PreviewResourceImage;
-            info._nogging.PreviewResourceImage = FloorSt + info._nogging.PreviewResourceImage;
-            info._nogging2.PreviewResourceImage = FloorSt + info._nogging2.PreviewResourceImage;
-            info._verticalNogging.PreviewResourceImage = FloorSt + info._verticalNogging.PreviewResourceImage;
+            // The prefix here is "Roof", for example "RoofOpeningFrame".
+            string framePrefix = "Roof";
+            info._wallFraming.PreviewResourceImage = framePrefix + info._wallFraming.PreviewResourceImage;
+            info._windowFraming.PreviewResourceImage = framePrefix + info._windowFraming.PreviewResourceImage;
+            info._doorFraming.PreviewResourceImage = framePrefix + info._doorFraming.PreviewResourceImage;
+            info._openingFraming.PreviewResourceImage = framePrefix + info._openingFraming.PreviewResourceImage;
+            info._lConnection.PreviewResourceImage = framePrefix + info._lConnection.PreviewResourceImage;
+            info._tConnection.PreviewResourceImage = framePrefix + info._tConnection.PreviewResourceImage;
+            info._fConnection.PreviewResourceImage = framePrefix + info._fConnection.PreviewResourceImage;
+            info._vConnection.PreviewResourceImage = framePrefix + info._vConnection.PreviewResourceImage;
+            info._ridge.PreviewResourceImage = framePrefix + info._ridge.PreviewResourceImage;
+            info._nogging.PreviewResourceImage = framePrefix + info._nogging.PreviewResourceImage;
+            info._nogging2.PreviewResourceImage = framePrefix + info._nogging2.PreviewResourceImage;
+            info._verticalNogging.PreviewResourceImage = framePrefix + info._verticalNogging.PreviewResourceImage;
             info._brace.PreviewResourceImage = info._brace.PreviewResourceImage;
 
             return info;
@@ -456,36 +455,36 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
             info.Nogging.DisplayName = FramingLocalizationUtils.GetString("enumFrameLayerTypeSiding", "Roofing");
             info.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding");
             if (ft != FrameHostType.WallFrame) {
-                string FloorSt = "Floor";
+                string framePrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame) {
-                    FloorSt = "Roof";
+                    framePrefix = "Roof";
                 }
                 // Folder name is the frame word plus "_Flooring", for example
                 // "Roof_Flooring\Common_Settings.png".
-                info.CommonSettings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Common_Settings.png";
+                info.CommonSettings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Common_Settings.png";
                 info.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
-                info._wallFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Wall_Framing.png";
-                info._windowFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Window_Framing.png";
+                info._wallFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Wall_Framing.png";
+                info._windowFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Window_Framing.png";
                 info._windowFraming.PreviewResourceImage = "LogOpeningFrame";
-                info._doorFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Door_Framing.png";
+                info._doorFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Door_Framing.png";
                 info._doorFraming.PreviewResourceImage = "LogOpeningFrame";
-                info._openingFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Opening_Framing.png";
+                info._openingFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Opening_Framing.png";
                 info._openingFraming.PreviewResourceImage = "LogOpeningFrame";
-                info._lConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\L_Connections.png";
-                info._tConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\T_Connections.png";
-                info._fConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Free_End_Connection.png";
-                info._vConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\V_Connections.png";
-                info._ridge.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Ridge.png";
+                info._lConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\L_Connections.png";
+                info._tConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\T_Connections.png";
+                info._fConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Free_End_Connection.png";
+                info._vConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\V_Connections.png";
+                info._ridge.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Ridge.png";
                 info._nogging.PreviewResourceImage = "LogOpeningFrame";
-                info._nogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Common_Settings.png";
+                info._nogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Common_Settings.png";
                 info._nogging2.PreviewResourceImage = "LogOpeningFrame";
-                info._nogging2.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Common_Settings.png";
+                info._nogging2.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Common_Settings.png";
                 info._verticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                info._verticalNogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\FLFlooring.png";
+                info._verticalNogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\FLFlooring.png";
                 // A literal caption, not a localized one.
                 info._nogging2.DisplayName = "Flooring";
-                info._brace.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Flooring\\Bracing.png";
+                info._brace.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Flooring\\Bracing.png";
                 info.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
                 info.WallFraming.IsVisible = true;
@@ -506,9 +505,9 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
                 info.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
                 // These three icons come from the plain frame folders, for example
                 // "FloorFrame\AddVer.png", not from the "_Flooring" folders.
-                info._verAdditionalElements.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "Frame\\AddVer.png";
-                info._horAdditionalElements.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "Frame\\AddHor.png";
-                info._cutOpenings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "Frame\\CutOpenings.png";
+                info._verAdditionalElements.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "Frame\\AddVer.png";
+                info._horAdditionalElements.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "Frame\\AddHor.png";
+                info._cutOpenings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "Frame\\CutOpenings.png";
             } else {
                 info.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
                 info.VerticalNogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
@@ -587,28 +586,28 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
             info.VConnection.PreviewResourceImage = "BattenOpeningFrame";
 
             if (ft != FrameHostType.WallFrame) {
-                string FloorSt = "Floor";
+                string framePrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame) {
-                    FloorSt = "Roof";
+                    framePrefix = "Roof";
                 }
                 // Batten folders are named with the frame word plus "_Batten", for example
                 // "Floor_Batten\Common_Settings.png". The vertical nogging icon further down uses
                 // the plain frame folder instead.
-                info.CommonSettings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Common_Settings.png";
+                info.CommonSettings.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Common_Settings.png";
 
-                info._wallFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Wall_Framing.png";
-                info._windowFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Window_Framing.png";
-                info._doorFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Door_Framing.png";
-                info._openingFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Opening_Framing.png";
-                info._lConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\L_Connections.png";
-                info._tConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\T_Connections.png";
-                info._fConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Free_End_Connection.png";
-                info._vConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\V_Connections.png";
-                info._ridge.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Ridge.png";
-                info._nogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Noging.png";
-                info._nogging2.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Noging.png";
-                info._verticalNogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "Frame\\ContinuousNoging.png";
-                info._brace.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + FloorSt + "_Batten\\Bracing.png";
+                info._wallFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Wall_Framing.png";
+                info._windowFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Window_Framing.png";
+                info._doorFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Door_Framing.png";
+                info._openingFraming.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Opening_Framing.png";
+                info._lConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\L_Connections.png";
+                info._tConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\T_Connections.png";
+                info._fConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Free_End_Connection.png";
+                info._vConnection.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\V_Connections.png";
+                info._ridge.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Ridge.png";
+                info._nogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Noging.png";
+                info._nogging2.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Noging.png";
+                info._verticalNogging.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "Frame\\ContinuousNoging.png";
+                info._brace.ResourceImage = "pack://application:,,,/RalbeMex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + framePrefix + "_Batten\\Bracing.png";
                 info.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 info.Nogging.DisplayName = "Batten";
                 info.LConnection.PreviewResourceImage = "BattenFreeEnd";
@@ -920,9 +919,9 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
                                             // nogging blocks get their index string. This lets
                                             // several providers of the same stud type get
                                             // different names.
-                                            if (prov as NoggingInfoVM is NoggingInfoVM oningInfoVM)
-                                                prov.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(oningInfoVM.Index);
-                                            else if (prov as NoggingBlockVm is NoggingBlockVm noggingBlockVm)
+                                            if (prov is NoggingInfoVM noggingInfoVM)
+                                                prov.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
+                                            else if (prov is NoggingBlockVm noggingBlockVm)
                                                 prov.DisplayName = tabName + noggingBlockVm.GetIndexString();
                                             else
                                                 prov.DisplayName = tabName;
@@ -932,24 +931,24 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms {
                                         // ObservableCollectionEx<IRuleParameterExtendedProvider>
                                         // are walked; other values give null from the cast and are
                                         // skipped.
-                                        if (prov is DoubleTabOpeningRuleParameterProviderBase) {
+                                        if (prov is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider) {
                                             try {
-                                                foreach (var item in (prov as DoubleTabOpeningRuleParameterProviderBase).RuleParameters) {
+                                                foreach (var item in doubleTabProvider.RuleParameters) {
                                                     var listProp = item.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
                                                     if (listProp != null) {
-                                                        foreach (var item1 in listProp) {
+                                                        foreach (var nestedProvider in listProp) {
                                                             // Nested items follow the same rules as top-level
                                                             // providers, except that only the header-sill and
                                                             // custom-name tags are excluded here.
-                                                            if (item1 != null && item1.TAG != "CustomHeaderSill" && item1.TAG != "CustomDisplayName") {
-                                                                string tabName = this.GetTabName(Ct, item1.TAG, item1.GroupName,
-                                                                        item1.StudsType, mt);
-                                                                if (item1 as NoggingInfoVM is NoggingInfoVM oningInfoVM)
-                                                                    item1.DisplayName = tabName +
-                                                                                        NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(oningInfoVM.Index);
-                                                                else if (item1 as NoggingBlockVm is NoggingBlockVm noggingBlockVm)
-                                                                    item1.DisplayName = tabName + noggingBlockVm.GetIndexString();
-                                                                else item1.DisplayName = tabName;
+                                                            if (nestedProvider != null && nestedProvider.TAG != "CustomHeaderSill" && nestedProvider.TAG != "CustomDisplayName") {
+                                                                string tabName = this.GetTabName(Ct, nestedProvider.TAG, nestedProvider.GroupName,
+                                                                        nestedProvider.StudsType, mt);
+                                                                if (nestedProvider is NoggingInfoVM noggingInfoVM)
+                                                                    nestedProvider.DisplayName = tabName +
+                                                                                        NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVM.Index);
+                                                                else if (nestedProvider is NoggingBlockVm noggingBlockVm)
+                                                                    nestedProvider.DisplayName = tabName + noggingBlockVm.GetIndexString();
+                                                                else nestedProvider.DisplayName = tabName;
                                                             }
                                                         }
                                                     }

@@ -15,10 +15,10 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.Framing.Update
         public PlannarFaceData Side1 { get => _side1; set => _side1 = value; }
         public PlannarFaceData Side2 { get => _side2; set => _side2 = value; }
 
-        public TwoBoundingPlanesOfElement(PlannarFaceData pfd1, PlannarFaceData pfd2)
+        public TwoBoundingPlanesOfElement(PlannarFaceData side1, PlannarFaceData side2)
         {
-            this.Side1 = pfd1;
-            this.Side2 = pfd2;
+            this.Side1 = side1;
+            this.Side2 = side2;
         }
     }
 }

@@ -171,22 +171,20 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 				{
 					// Parameters that are not a UiGroupCaption, or are null, leave the current
 					// images unchanged.
-					var q = param as UiGroupCaption;
-
-					if (q != null)
+					if (param is UiGroupCaption groupCaption)
 					{
-						if (!string.IsNullOrWhiteSpace(q.DisplayImage))
+						if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImage))
 						{
-							SetPrimaryImage(q.DisplayImage);
+							SetPrimaryImage(groupCaption.DisplayImage);
 						}
 						else
 						{
 							SetPrimaryImage("");
 						}
 
-						if (!string.IsNullOrWhiteSpace(q.DisplayImageSecondary))
+						if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImageSecondary))
 						{
-							SetSecondaryImage(q.DisplayImageSecondary);
+							SetSecondaryImage(groupCaption.DisplayImageSecondary);
 						}
 						else
 						{

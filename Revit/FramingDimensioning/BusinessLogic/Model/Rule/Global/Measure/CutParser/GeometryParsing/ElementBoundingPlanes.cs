@@ -79,7 +79,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
 
             try
             {
-                List<FaceAndReference> test = GetFacesByDirection(Pv.Front);
+                List<FaceAndReference> frontAndBackFaces = GetFacesByDirection(Pv.Front);
 
                 ElementSidePlane frontPlane = null;
                 ElementSidePlane backPlane = null;
@@ -103,8 +103,8 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                     // 0.0001.
                     EdgeUtils.GetMostDistantPointsByDirection(Doc, AllFaces, Pv.Front, Transformation, out mostDistanceP, out mostDistanceP_Front);
 
-                    FaceAndReference backIfaceAndTransform = test.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP.Point), 0.0001));
-                    FaceAndReference frontIfaceAndTransform = test.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
+                    FaceAndReference backIfaceAndTransform = frontAndBackFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP.Point), 0.0001));
+                    FaceAndReference frontIfaceAndTransform = frontAndBackFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
 
                     if (backIfaceAndTransform != null)
                     {
@@ -114,7 +114,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                         backPlane = new ElementSidePlane(PlaneUtils.NewPlane(Pv.Back, mostDistanceFaceOrigin), false);
                         // Keeps every candidate face whose origin is within 0.01 of the plane, so
                         // coplanar pieces of one side are gathered together.
-                        boundingFaces.BackFaces = test.FindAll(x => ProjectionUtils.PointProjectionOnPlane(backPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
+                        boundingFaces.BackFaces = frontAndBackFaces.FindAll(x => ProjectionUtils.PointProjectionOnPlane(backPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
                     }
                     else if (mostDistanceP != null)
                     {
@@ -133,7 +133,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                     {
                         XYZ mostDistanceFaceOrigin = frontIfaceAndTransform.GetOrigin();
                         frontPlane = new ElementSidePlane(PlaneUtils.NewPlane(Pv.Front, mostDistanceFaceOrigin), false);
-                        boundingFaces.FrontFaces = test.FindAll(x => ProjectionUtils.PointProjectionOnPlane(frontPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
+                        boundingFaces.FrontFaces = frontAndBackFaces.FindAll(x => ProjectionUtils.PointProjectionOnPlane(frontPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
                     }
                     else if (mostDistanceP_Front != null)
                     {
@@ -159,7 +159,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                     // bottom here and left in the next block. The second value yields top and
                     // right.
                     FaceAndReference bottomIfaceAndTransform = topAndBottomFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP.Point), 0.0001));
-                    FaceAndReference topAndBottomFace2 = topAndBottomFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
+                    FaceAndReference topIfaceAndTransform = topAndBottomFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
 
                     if (bottomIfaceAndTransform != null)
                     {
@@ -177,9 +177,9 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                         boundingFaces.BottomFaces.RemoveAll(x => x.GetNormal().GetVectorOnPlane(topPlaneReal).IsAlmostEqualTo(x.GetNormal()));
                     }
 
-                    if (topAndBottomFace2 != null)
+                    if (topIfaceAndTransform != null)
                     {
-                        XYZ mostDistanceFaceOrigin = topAndBottomFace2.GetOrigin();
+                        XYZ mostDistanceFaceOrigin = topIfaceAndTransform.GetOrigin();
                         topPlane = new ElementSidePlane(PlaneUtils.NewPlane(Pv.Top, mostDistanceFaceOrigin), false);
                         boundingFaces.TopFaces = topAndBottomFaces.FindAll(x => ProjectionUtils.PointProjectionOnPlane(topPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
                     }
@@ -204,7 +204,7 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                     EdgeUtils.GetMostDistantPointsByDirection(Doc, AllFaces, Pv.Right, Transformation, out mostDistanceP, out mostDistanceP_Front);
 
                     FaceAndReference leftIfaceAndTransform = rightAndLeftFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP.Point), 0.0001));
-                    FaceAndReference rightAndLeftFace2 = rightAndLeftFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
+                    FaceAndReference rightIfaceAndTransform = rightAndLeftFaces.Find(x => x.Face.IsPointOnFace(ConvertEdgeP(mostDistanceP_Front.Point), 0.0001));
 
                     if (leftIfaceAndTransform != null)
                     {
@@ -220,9 +220,9 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
                         boundingFaces.LeftFaces.RemoveAll(x => x.GetNormal().GetVectorOnPlane(leftPlaneMain).IsAlmostEqualTo(x.GetNormal()));
                     }
 
-                    if (rightAndLeftFace2 != null)
+                    if (rightIfaceAndTransform != null)
                     {
-                        XYZ mostDistanceFaceOrigin = rightAndLeftFace2.GetOrigin();
+                        XYZ mostDistanceFaceOrigin = rightIfaceAndTransform.GetOrigin();
                         rightPlane = new ElementSidePlane(PlaneUtils.NewPlane(Pv.Right, mostDistanceFaceOrigin), false);
                         boundingFaces.RightFaces = rightAndLeftFaces.FindAll(x => ProjectionUtils.PointProjectionOnPlane(rightPlane.Plane, x.GetOrigin()).DistanceTo(x.GetOrigin()) < 0.01);
                     }
@@ -558,25 +558,25 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
             return false;
         }
 
-        public static bool IsCutedFacesEqual(Face x, Face face)
+        public static bool IsCutedFacesEqual(Face cutedFace, Face face)
         {
             try
             {
-                return IsFacesEqual(x, face);
+                return IsFacesEqual(cutedFace, face);
             }
             catch { }
             return false;
         }
 
-        public static bool IsFacesEqual(Face face, Face f)
+        public static bool IsFacesEqual(Face face, Face otherFace)
         {
             // Only the first edge loop is compared, and only one way: every edge of the first face
             // must match some edge of the second. Loop counts must be equal, and empty loops never
             // match.
-            if ((face.EdgeLoops != null) && (f.EdgeLoops != null) && (face.EdgeLoops.Size == f.EdgeLoops.Size) && (!face.EdgeLoops.IsEmpty))
+            if ((face.EdgeLoops != null) && (otherFace.EdgeLoops != null) && (face.EdgeLoops.Size == otherFace.EdgeLoops.Size) && (!face.EdgeLoops.IsEmpty))
             {
                 EdgeArray src = face.EdgeLoops[0];
-                var dest = f.EdgeLoops[0].GetEdgesAsCurves();
+                var dest = otherFace.EdgeLoops[0].GetEdgesAsCurves();
                 for (int i = 0; i < src.Size; i++)
                 {
                     Curve curve = src[i].AsCurve();
@@ -590,14 +590,14 @@ namespace RalbeMex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Mea
             return false;
         }
 
-        private static bool IsCurvesEqual(Curve curve, Curve curve_2)
+        private static bool IsCurvesEqual(Curve curve, Curve otherCurve)
         {
             // Endpoints are matched in either order, so curve direction does not matter.
-            if (CurveUtils.GetEndPoint(curve, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(curve_2, 0)) && CurveUtils.GetEndPoint(curve, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(curve_2, 1)))
+            if (CurveUtils.GetEndPoint(curve, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(otherCurve, 0)) && CurveUtils.GetEndPoint(curve, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(otherCurve, 1)))
             {
                 return true;
             }
-            if (CurveUtils.GetEndPoint(curve, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(curve_2, 1)) && CurveUtils.GetEndPoint(curve, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(curve_2, 0)))
+            if (CurveUtils.GetEndPoint(curve, 0).IsAlmostEqualTo(CurveUtils.GetEndPoint(otherCurve, 1)) && CurveUtils.GetEndPoint(curve, 1).IsAlmostEqualTo(CurveUtils.GetEndPoint(otherCurve, 0)))
             {
                 return true;
             }
