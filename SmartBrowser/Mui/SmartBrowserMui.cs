@@ -18,8 +18,7 @@ namespace RalbeMex.SmartBrowser.Mui
         {
             // NoInlining keeps this call in its own frame, so GetExecutingAssembly reports this
             // assembly's resources rather than the caller's.
-            string result = Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
-            return result;
+            return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
         }
          
         /// <summary>

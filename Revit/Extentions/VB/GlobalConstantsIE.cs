@@ -53,11 +53,10 @@ namespace RalbeMex.Revit.Extentions.VB
         // Rule parameter name changes:
         internal const string Rule_FieldName = "Rule";
         /// <summary>
-        /// Fixed order of the rule fields. The entries repeat the values of the rule parameter name
-        /// constants above, so a renamed field must change in both places.
+        /// Fixed order of the rule fields.
         /// </summary>
-        internal static List<string> SmartHangersRulesOrder = new List<string>{"LayoutRule", "LayoutRuleValue", "Justification", "SEExtension", "SEExtensionOption", "Offset", "ConnectionType", 
-                                                                               "ConnectionDirection", "Connect2Category", "IntersectionCategory", "IntersectionFamilyType"};
+        internal static List<string> SmartHangersRulesOrder = new List<string>{"LayoutRule", "LayoutRuleValue", "Justification", "SEExtension", "SEExtensionOption", "Offset", ConnectionType_RuleParameterName, 
+                                                                               ConnectionDirection_RuleParameterName, Connect2Category_RuleParameterName, IntersectionCategory_RuleParameterName, IntersectionFamilyType_RuleParameterName};
 
         /// <summary>
         /// Static and writable: a change made at run time applies to every caller in the AppDomain.

@@ -62,9 +62,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         }
         public bool IsEqaulTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
         {
-            // The cast to object makes this a reference null check, so any == or != overload
-            // SerializedType may define is not used.
-            return (object)commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
+            return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName &&
                                               commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                                               commonTypeInfo.TypeUID == TypeUID);
         }

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using RalbeMex.ElementUtils;
-using RalbeMex.Utilities;
 using System.Collections;
 using System.Collections.Generic;
 using RalbeMex.Utilities.Extensions;
@@ -25,14 +24,13 @@ namespace RalbeMex.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         // so the last such layer in GetLayers order is taken as the interior side.
                         while (enm.MoveNext())
                         {
-                            CompoundStructureLayer oCSL = enm.Current as CompoundStructureLayer;
-                            var elementIdWrapper = ElementIdWrapper.Create(id);
+                            CompoundStructureLayer oCSL = enm.Current;
                             var element = CollectorUtils.GetElement(oWall.Document, oCSL.MaterialId.IntOrLong());
                             // Layers whose material id resolves to no Material are passed over, so
                             // a wall with only such layers returns an empty name.
-                            if (element is Material)
+                            if (element is Material material)
                             {
-                                oMaterial = element as Material;
+                                oMaterial = material;
                             }
                         }
                     }
@@ -61,12 +59,11 @@ namespace RalbeMex.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         var enm = oCSLs.GetEnumerator();
                         while (enm.MoveNext())
                         {
-                            CompoundStructureLayer oCSL = enm.Current as CompoundStructureLayer;
-                            var elementIdWrapper = ElementIdWrapper.Create(id);
+                            CompoundStructureLayer oCSL = enm.Current;
                             var element = CollectorUtils.GetElement(oWall.Document, oCSL.MaterialId.IntOrLong());
-                            if (element is Material)
+                            if (element is Material material)
                             {
-                                oMaterial =  element as Material;
+                                oMaterial = material;
                                 // Stopping at the first layer with a material takes the opposite
                                 // end of the list from the interior lookup.
                                 break;

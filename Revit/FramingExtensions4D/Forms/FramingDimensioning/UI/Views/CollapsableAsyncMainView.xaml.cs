@@ -79,7 +79,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       var value = DwmWindowCornerPreference.DWMWCP_DONOTROUND;
       // The return code is not checked. The window keeps its default corners if the call has no
       // effect.
-      int result = DwmSetWindowAttribute(hwnd, 33, ref value, 4);
+      DwmSetWindowAttribute(hwnd, 33, ref value, 4);
     }
 
     private void OnCloseClick(object sender, RoutedEventArgs e)
@@ -146,7 +146,7 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       Width = _widthCollapsed;
       if (btnCollapse != null)
       {
-        ((((Button)btnCollapse)?.Content as Wpf.Styles.Controls.XamlImage) as FrameworkElement).SetResourceReference(Control.TemplateProperty, $"Icon_ArrowsRight");
+        (((Button)btnCollapse).Content as Wpf.Styles.Controls.XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
 
       }
     }
@@ -166,13 +166,13 @@ namespace RalbeMex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
       if (Width == _widthCollapsed)
       {
         Width = _widthOnStart;
-        (((sender as Button).Content as Wpf.Styles.Controls.XamlImage) as FrameworkElement).SetResourceReference(Control.TemplateProperty, $"Icon_ArrowsLeft");
+        ((sender as Button).Content as Wpf.Styles.Controls.XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsLeft");
         Title = _title;
       }
       else
       {
         Width = _widthCollapsed;
-        (((sender as Button).Content as Wpf.Styles.Controls.XamlImage) as FrameworkElement).SetResourceReference(Control.TemplateProperty, $"Icon_ArrowsRight");
+        ((sender as Button).Content as Wpf.Styles.Controls.XamlImage).SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
         // The title is cleared while collapsed because the narrow strip has no room for it.
         Title = "";
       }
