@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.CommonControls.UI.ItemsSelection
 {
     /// <summary>
-    /// ListViewItemSelectionView.xaml 的交互逻辑
+    /// Interaction logic for ListViewItemSelectionView.xaml
     /// </summary>
     public partial class ListViewItemSelectionView : UserControl
     {

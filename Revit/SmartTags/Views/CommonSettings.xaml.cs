@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для CommonSettings.xaml
+    /// Interaction logic for CommonSettings.xaml
     /// </summary>
     public partial class CommonSettings : UserControl
     {

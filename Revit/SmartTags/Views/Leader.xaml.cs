@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для Leader.xaml
+    /// Interaction logic for Leader.xaml
     /// </summary>
     public partial class Leader : UserControl
     {

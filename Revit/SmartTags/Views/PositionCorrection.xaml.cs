@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для PositionCorrection.xaml
+    /// Interaction logic for PositionCorrection.xaml
     /// </summary>
     public partial class PositionCorrection : UserControl
     {

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для PreferredPosition.xaml
+    /// Interaction logic for PreferredPosition.xaml
     /// </summary>
     public partial class PreferredPosition : UserControl
     {

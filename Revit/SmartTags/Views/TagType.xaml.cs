@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для TagType.xaml
+    /// Interaction logic for TagType.xaml
     /// </summary>
     public partial class TagType : UserControl
     {

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace RalbeMex.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Логика взаимодействия для TaggingDetailsView.xaml
+    /// Interaction logic for TaggingRuleDetailsView.xaml
     /// </summary>
     public partial class TaggingRuleDetailsView : UserControl
     {
